@@ -1,0 +1,7 @@
+using UnityEngine;
+using System.Collections;
+
+public class EnemyFacingBillboard : MonoBehaviour {
+
+	public GameObject m_Camera;
+}

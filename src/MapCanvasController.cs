@@ -1,0 +1,7 @@
+using UnityEngine;
+using System.Collections;
+
+public class MapCanvasController : MonoBehaviour {
+
+	public Transform playerTransform;
+}
