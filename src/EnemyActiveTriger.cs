@@ -94,11 +94,11 @@ public class EnemyActiveTriger : MonoBehaviour
 
 				}
 				// The minimap follows a SoldierPlayer-tagged object only if one exists.
-				GameObject targetForMimCamera =	GameObject.FindGameObjectWithTag("SoldierPlayer");
+				GameObject targetForMiniMapCamera =	GameObject.FindGameObjectWithTag("SoldierPlayer");
 				
-				if(targetForMimCamera)
+				if(targetForMiniMapCamera)
 				{
-					Gameplay_Script_Handler.gsh.miniMap.GetComponent<MapCanvasController>().playerTransform = targetForMimCamera.transform;
+					Gameplay_Script_Handler.gsh.miniMap.GetComponent<MapCanvasController>().playerTransform = targetForMiniMapCamera.transform;
 					
 				}
 				
